@@ -1,0 +1,7 @@
+namespace Infusion.CommonUtilities
+{
+    public enum EventCategory
+    {
+        Information
+    }
+}

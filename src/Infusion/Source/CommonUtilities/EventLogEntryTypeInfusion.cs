@@ -1,0 +1,7 @@
+namespace Infusion.CommonUtilities
+{
+    public enum EventLogEntryTypeInfusion
+    {
+        Information = 4
+    }
+}
